@@ -1,0 +1,82 @@
+using System;
+using Android.Content;
+using Android.Net;
+
+namespace App2
+{
+    /// <summary>
+    /// Static helpers shared by activities for the action-bar menu and the navigation drawer.
+    /// </summary>
+    class CommonFunctions
+    {
+        //Options Item Selected
+        internal static bool OptionsItemSelected(int id, Context context)
+        {
+            switch (id)
+            {
+                case Resource.Id.action_more:
+                    {
+                        try
+                        {
+                            // Tries the Play Store app scheme first; if no app handles it the
+                            // exception falls through to the web address.
+                            context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://search?q=pub:" + "Example+Studio")));
+                        }
+                        catch (Exception)
+                        {
+                            context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("http://play.google.com/store/search?q=pub:" + "Example+Studio")));
+                        }
+                        break;
+                    }
+            }
+            // Always reports the item as handled, even for ids other than action_more.
+            return true;
+        }
+        /// <summary>
+        /// Maps a drawer title to a "type" extra and starts the given intent; the titles must match
+        /// the menu text exactly, since comparison is by string.
+        /// </summary>
+        internal static Intent NavigationItemSelected(Context context, Intent intent, string id, Android.App.Activity activity)
+        {
+            if (id == "Mountains")
+            {
+                intent.PutExtra("type", "mountains");
+            }
+            else if (id == "Forests")
+            {
+                intent.PutExtra("type", "forests");
+            }
+            else if (id == "Lakes")
+            {
+                intent.PutExtra("type", "lakes");
+            }
+            else if (id == "Deserts")
+            {
+                intent.PutExtra("type", "deserts");
+            }
+            else if (id == "Nature")
+            {
+                intent.PutExtra("type", "nature");
+            }
+            else if (id == "Privacy Policy")
+            {
+                // The policy branch leaves "type" unset but still falls through to start the
+                // intent below, so it opens both the browser and the target activity.
+                context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://privacy.example/privacy-policy")));
+            }
+            // Only "Exit" skips starting the intent; any unmatched title still launches it with no
+            // "type" extra.
+            if (id == "Exit")
+            {
+                activity.FinishAffinity();
+            }
+            else
+            {
+                context.StartActivity(intent);
+            }
+
+            return intent;
+        }
+
+    }
+}
