@@ -56,5 +56,15 @@ namespace Com.Facebook.Ads
 			[global::Android.Runtime.Register ("build", "()Lcom/facebook/ads/InterstitialAd$InterstitialShowAdConfig;", "GetBuildHandler:Com.Facebook.Ads.InterstitialAd/IInterstitialAdShowConfigBuilderInvoker, AN")]
 			new global::Com.Facebook.Ads.InterstitialAd.IInterstitialShowAdConfig Build ();
 		}
+
+		[global::Android.Runtime.Register ("com/facebook/ads/InterstitialAd$InterstitialLoadAdConfig", "", "Com.Facebook.Ads.InterstitialAd/IInterstitialLoadAdConfigInvoker")]
+		public partial interface IInterstitialLoadAdConfig : global::Com.Facebook.Ads.IAdLoadAdConfig
+		{
+		}
+
+		[global::Android.Runtime.Register ("com/facebook/ads/InterstitialAd$InterstitialShowAdConfig", "", "Com.Facebook.Ads.InterstitialAd/IInterstitialShowAdConfigInvoker")]
+		public partial interface IInterstitialShowAdConfig : global::Com.Facebook.Ads.IFullScreenAdShowAdConfig
+		{
+		}
 	}
 }

@@ -60,17 +60,16 @@ namespace App2
             }
             else if (id == "Privacy Policy")
             {
-                // The policy branch leaves "type" unset but still falls through to start the
-                // intent below, so it opens both the browser and the target activity.
+                // The policy branch only opens the browser; the intent below is not started.
                 context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://privacy.example/privacy-policy")));
             }
-            // Only "Exit" skips starting the intent; any unmatched title still launches it with no
-            // "type" extra.
+            // "Exit" and "Privacy Policy" skip starting the intent; any unmatched title still
+            // launches it with no "type" extra.
             if (id == "Exit")
             {
                 activity.FinishAffinity();
             }
-            else
+            else if (id != "Privacy Policy")
             {
                 context.StartActivity(intent);
             }

@@ -44,15 +44,13 @@ namespace App2
             SupportActionBar.SetDisplayHomeAsUpEnabled(true);
             ////I N I T I A L I S I N G  AUDIENCE NETWORK AD
             AudienceNetworkAds.Initialize(this);
+            interstitialAd = new InterstitialAd(this, "YOUR_PLACEMENT_ID");
+            interstitialAd.LoadAd(interstitialAd.BuildLoadAdConfig().WithAdListener(this).Build());
 
             // Max Ads
             AppLovinSdk.GetInstance(this).MediationProvider = AppLovinMediationProvider.Max;
-            AppLovinSdk.InitializeSdk(this);
             iAd = new MaxInterstitialAd("YOUR_MAX_AD_UNIT_ID", this);
-            // LoadAd runs before SetListener here, so a load that completes before the listener is
-            // attached is not shown.
-            iAd.LoadAd();
-            iAd.SetListener(new InterstitialListener(iAd));
+            AppLovinSdk.InitializeSdk(this, new MaxInitListener(iAd));
             /// Max Ends
 
             DrawerLayout drawer = FindViewById<DrawerLayout>(Resource.Id.drawer_layout);
@@ -248,8 +246,8 @@ Android.Content.PM.Permission.Granted)
 
         public void OnAdLoaded(IAd p0)
         {
-            // interstitialAd is never assigned in the shown code, so these guards keep the
-            // Audience Network callbacks from throwing.
+            // interstitialAd is made in OnCreate; these guards keep the Audience Network
+            // callbacks from throwing should one arrive without it.
             if (interstitialAd != null)
             {
                 interstitialAd.Show();
