@@ -22,7 +22,6 @@ namespace Java.Interop {
 		readonly long value;
 		public JniArgumentValue (IntPtr value) { this.value = (long) value; }
 		public JniArgumentValue (int value) { this.value = value; }
-		public JniArgumentValue (bool value) { this.value = value ? 1 : 0; }
 	}
 
 	public sealed class JniType {
@@ -157,8 +156,6 @@ namespace Android.Runtime {
 	public struct JValue {
 		readonly long value;
 		public JValue (IntPtr value) { this.value = (long) value; }
-		public JValue (int value) { this.value = value; }
-		public JValue (bool value) { this.value = value ? 1 : 0; }
 	}
 
 	public static class JNINativeWrapper {
@@ -270,7 +267,7 @@ namespace Android.Runtime {
 			return Call (self, name, sig, Unpack (sig, args));
 		}
 
-		/// <summary>Reads a JNI argument block as the signature types it: Z bool, I int, J long, objects as handles.</summary>
+		/// <summary>Reads a JNI argument block as the signature types it: Z bool, I int, objects as handles.</summary>
 		internal static object[] Unpack (string sig, long* args)
 		{
 			var result = new List<object> ();
@@ -281,7 +278,7 @@ namespace Android.Runtime {
 				if (sig [i] == 'L')
 					i = sig.IndexOf (';', i);
 				long raw = args [result.Count];
-				result.Add (kind switch { 'Z' => raw != 0, 'I' => (int) raw, 'J' => raw, _ => (object) (IntPtr) raw });
+				result.Add (kind switch { 'Z' => raw != 0, 'I' => (int) raw, _ => (object) (IntPtr) raw });
 			}
 			return result.ToArray ();
 		}
