@@ -29,6 +29,7 @@ namespace App2
         InterstitialAd interstitialAd;
         AdView adView;
         MaxInterstitialAd iAd;
+        TypedArray imgs;
 
         /// <summary>
         /// Reads "type" and "id2" from the launching intent; "id2" must look like "Image#3" or a
@@ -64,7 +65,7 @@ namespace App2
                 
             // Stays null when "type" is missing or unknown, and the first GetResourceId below then
             // throws.
-            TypedArray imgs=null;
+            imgs=null;
             string type = Intent.GetStringExtra("type"); ;
             if (type == "mountains")
             {
@@ -311,6 +312,8 @@ Android.Content.PM.Permission.Granted)
         {
             // Destroy ad when activity is destroyed
             if (adView != null) adView.Destroy();
+            // The image list is read until the activity ends, so it is recycled here.
+            if (imgs != null) imgs.Recycle();
             base.OnDestroy();
         }
         protected override void OnSaveInstanceState(Bundle outState)

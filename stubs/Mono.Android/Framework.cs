@@ -109,10 +109,12 @@ namespace Android.Content.Res {
 	}
 
 	public class TypedArray {
-		readonly int[] ids;
+		int[] ids;
 		internal TypedArray (int[] ids) { this.ids = ids; }
-		public int GetResourceId (int index, int defValue) => index >= 0 && index < ids.Length ? ids [index] : defValue;
-		public int Length () => ids.Length;
+		int[] Ids => ids ?? throw new InvalidOperationException ("Cannot make calls to a recycled instance!");
+		public int GetResourceId (int index, int defValue) => index >= 0 && index < Ids.Length ? ids [index] : defValue;
+		public int Length () => Ids.Length;
+		public void Recycle () => ids = null;
 	}
 }
 
