@@ -126,7 +126,7 @@ namespace App2
                 // Creates DCIM/Camera on external storage before MediaStore inserts the image;
                 // errors are swallowed.
                 CheckDir();
-                if ((int)Build.VERSION.SdkInt >= 23)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
                 {
                     if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) !=
 Android.Content.PM.Permission.Granted)
@@ -149,7 +149,7 @@ Android.Content.PM.Permission.Granted)
                 }else if (e.Item.TitleFormatted.ToString() == "Set")
                 {
                     CheckDir();
-                    if ((int)Build.VERSION.SdkInt >= 23)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
                     {
                         if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) !=
 Android.Content.PM.Permission.Granted)

@@ -74,7 +74,7 @@ namespace Android.OS {
 
 	public interface IParcelable { }
 
-	public enum BuildVersionCodes { P = 28 }
+	public enum BuildVersionCodes { M = 23, P = 28 }
 
 	public static class Build {
 		public static class VERSION {
