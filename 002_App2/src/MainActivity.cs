@@ -108,7 +108,7 @@ namespace App2
                     {
                         // After the first step the label holds a bare number, which the Replace
                         // above leaves unchanged.
-                        hfval.Text = Java.Lang.String.ValueOf(i + 1).ToString();
+                        hfval.Text = Java.Lang.String.ValueOf(i + 1);
                         Com.Bumptech.Glide.Glide.With(this).Load(imgs.GetResourceId(i + 1, -1)).Into(imageView);
                     }
                 }
@@ -117,7 +117,7 @@ namespace App2
                     // Back stops at index 0.
                     if (i != 0)
                     {
-                        hfval.Text = Java.Lang.String.ValueOf(i - 1).ToString();
+                        hfval.Text = Java.Lang.String.ValueOf(i - 1);
                         Com.Bumptech.Glide.Glide.With(this).Load(imgs.GetResourceId(i - 1, -1)).Into(imageView);
                     }
                 }

@@ -34,7 +34,7 @@ namespace Java.Lang {
 	public sealed class String : ICharSequence {
 		readonly string value;
 		public String (string value) { this.value = value; }
-		public static String ValueOf (int i) => new String (i.ToString ());
+		public static string ValueOf (int i) => i.ToString ();
 		public override string ToString () => value;
 	}
 }
