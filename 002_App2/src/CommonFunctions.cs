@@ -36,40 +36,40 @@ namespace App2
         /// Maps a drawer title to a "type" extra and starts the given intent; the titles must match
         /// the menu text exactly, since comparison is by string.
         /// </summary>
-        internal static Intent NavigationItemSelected(Context context, Intent intent, string id, Android.App.Activity activity)
+        internal static Intent NavigationItemSelected(Context context, Intent intent, string title, Android.App.Activity activity)
         {
-            if (id == "Mountains")
+            if (title == "Mountains")
             {
                 intent.PutExtra("type", "mountains");
             }
-            else if (id == "Forests")
+            else if (title == "Forests")
             {
                 intent.PutExtra("type", "forests");
             }
-            else if (id == "Lakes")
+            else if (title == "Lakes")
             {
                 intent.PutExtra("type", "lakes");
             }
-            else if (id == "Deserts")
+            else if (title == "Deserts")
             {
                 intent.PutExtra("type", "deserts");
             }
-            else if (id == "Nature")
+            else if (title == "Nature")
             {
                 intent.PutExtra("type", "nature");
             }
-            else if (id == "Privacy Policy")
+            else if (title == "Privacy Policy")
             {
                 // The policy branch only opens the browser; the intent below is not started.
                 context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://privacy.example/privacy-policy")));
             }
             // "Exit" and "Privacy Policy" skip starting the intent; any unmatched title still
             // launches it with no "type" extra.
-            if (id == "Exit")
+            if (title == "Exit")
             {
                 activity.FinishAffinity();
             }
-            else if (id != "Privacy Policy")
+            else if (title != "Privacy Policy")
             {
                 context.StartActivity(intent);
             }
