@@ -66,7 +66,7 @@ namespace App2
             // Stays null when "type" is missing or unknown, and the first GetResourceId below then
             // throws.
             imgs=null;
-            string type = Intent.GetStringExtra("type"); ;
+            string type = Intent.GetStringExtra("type");
             if (type == "mountains")
             {
                 imgs = Resources.ObtainTypedArray(Resource.Array.mountains);
@@ -92,7 +92,7 @@ namespace App2
             // Strips the "Image#" prefix so, for example, "Image#3" becomes index 3.
             int i = Convert.ToInt32(hfval.Text.Replace("Image#", ""));
             Com.Bumptech.Glide.Glide.With(this).Load(imgs.GetResourceId(i, -1)).Into(imageView);
-            // Counts taps but is never read in the shown code.
+            // Counts taps but is never read.
             int interval=0;
             actionMenuBottom.MenuItemClick += (sender, e) =>
             {
