@@ -103,7 +103,7 @@ namespace App2
                  if(e.Item.TitleFormatted.ToString()== "Forward")
                 {
                     // Forward stops at the last entry; with 5 images MaxIndex is 4.
-                    int MaxIndex = ((imgs.Length()) - 1);
+                    int MaxIndex = imgs.Length() - 1;
                     if (i < MaxIndex)
                     {
                         // After the first step the label holds a bare number, which the Replace
